@@ -1,0 +1,58 @@
+namespace AdvAlchemy {
+    /// <summary>
+    /// Zero-based format codes with no explicit values. Inserting or reordering a member renumbers
+    /// every member after it and breaks values already stored or exchanged.
+    /// </summary>
+    [System.Runtime.InteropServices.Guid("DC3CD789-FBE8-11D2-AC9E-00C04F799528")]
+    public enum AuFormatEnum {
+        auFmtUnknown,
+        auFmtASCII,
+        auFmtHTML,
+        auFmtWordPad,
+        auFmtWord,
+        auFmtRTF,
+        auFmtWordPerfect,
+        auFmtAmiPro,
+        auFmtEnable,
+        auFmtExcel,
+        auFmtLotus123,
+        auFmtQuattro,
+        auFmtSymphony,
+        auFmtPDF,
+        auFmtTIFF,
+        auFmtJPEG,
+        auFmtPCX,
+        auFmtDCX,
+        auFmtGIF,
+        auFmtBitmap,
+        auFmtIcon,
+        auFmtTarga,
+        auFmtPCD,
+        auFmtWMF,
+        auFmtPICT,
+        auFmtAutoCad,
+        auFmtEXE,
+        auFmtBinary,
+        auFmtArchive,
+        auFmtPostscript,
+        auFmtJapanese,
+        auFmtPowerPoint,
+        auFmtZyImage,
+        auFmtOCR,
+        auFmtAudio,
+        auFmtVideo,
+        auFmtDatabase,
+        auFmtWordProcessor,
+        auFmtSpreadSheet,
+        auFmtImage,
+        auFmtMessage,
+        auFmtAppointment,
+        auFmtContact,
+        auFmtTask,
+        auFmtNote,
+        auFmtDicom,
+        auFmtNER,
+        auFmtSTEP,
+        auFmtEML
+    }
+}
