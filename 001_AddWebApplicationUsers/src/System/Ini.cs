@@ -66,7 +66,7 @@ namespace System
             {
                 string sAssembly   = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
                 sFilename          = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(sAssembly), System.IO.Path.GetFileNameWithoutExtension(sAssembly) + ".ini");
-                sFilename          = sFilename.Replace("file:\\", "");
+                sFilename          = sFilename.Replace("file:\\", "").Replace("file:", "");
             }
             else
             {
@@ -103,15 +103,14 @@ namespace System
 			        //Re-allocate memory if needed
 			        if (ptrReturnValue != IntPtr.Zero)
 				        Marshal.FreeHGlobal(ptrReturnValue);
-			        // nAllocateSize counts bytes, but the Unicode API reads nSize as characters,
-			        // so the buffer given is as many characters as it has bytes.
-			        ptrReturnValue=Marshal.AllocHGlobal((int)nAllocateSize);
+			        // nAllocateSize counts characters, as the Unicode API reads nSize.
+			        ptrReturnValue=Marshal.AllocHGlobal((int)nAllocateSize * sizeof(char));
 
 			        nTestSize = GetPrivateProfileString(sSection,sKey,sDefault,ptrReturnValue,(int)nAllocateSize,sFilename);
                 }
 		        while (nTestSize == nAllocateSize - 1);
 
-                return Marshal.PtrToStringAuto(ptrReturnValue,nTestSize);
+                return Marshal.PtrToStringUni(ptrReturnValue,nTestSize);
 			}
 			catch(Exception e)
 			{
@@ -206,7 +205,7 @@ namespace System
                     //Re-allocate memory if needed
                     if (ptrReturnValue != IntPtr.Zero)
                         Marshal.FreeHGlobal(ptrReturnValue);
-                    ptrReturnValue = Marshal.AllocHGlobal((int)nBufferSize);
+                    ptrReturnValue = Marshal.AllocHGlobal((int)nBufferSize * sizeof(char));
 
                     nTestSize = GetPrivateProfileString(null, null, "", ptrReturnValue, (int)nBufferSize, sFilename);
                 }
@@ -217,7 +216,7 @@ namespace System
 
                 // Leaves out the final terminator before splitting, so "a\0b\0\0" with a count of
                 // 4 becomes {"a","b"}.
-                return Marshal.PtrToStringAuto(ptrReturnValue, (int)nTestSize - 1).Split(new char[] { (char)0 });
+                return Marshal.PtrToStringUni(ptrReturnValue, (int)nTestSize - 1).Split(new char[] { (char)0 });
             }
             finally
             {
@@ -260,7 +259,7 @@ namespace System
                     //Re-allocate memory if needed
                     if (ptrReturnValue != IntPtr.Zero)
                         Marshal.FreeHGlobal(ptrReturnValue);
-                    ptrReturnValue = Marshal.AllocHGlobal((int)nBufferSize);
+                    ptrReturnValue = Marshal.AllocHGlobal((int)nBufferSize * sizeof(char));
 
                     nTestSize = GetPrivateProfileString(sSection, null, "", ptrReturnValue, (int)nBufferSize, sFilename);
                 }
@@ -269,7 +268,7 @@ namespace System
                 if (nTestSize == 0)
                     return new string[0];
 
-                return Marshal.PtrToStringAuto(ptrReturnValue, (int)nTestSize - 1).Split(new char[] { (char)0 });
+                return Marshal.PtrToStringUni(ptrReturnValue, (int)nTestSize - 1).Split(new char[] { (char)0 });
             }
             finally
             {
