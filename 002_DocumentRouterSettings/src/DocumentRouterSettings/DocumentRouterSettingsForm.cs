@@ -91,7 +91,7 @@ namespace DocumentRouterSettings
 			if (sTargetPath=="" && arrArgs.Length > 0)
 			{
 				sTargetPath = arrArgs[0].ToString();
-				sTargetPath = sTargetPath.Substring(0, sTargetPath.LastIndexOf("\\"));
+				sTargetPath = sTargetPath.Substring(0, sTargetPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			}
 			
 			if (sTargetPath == "")
