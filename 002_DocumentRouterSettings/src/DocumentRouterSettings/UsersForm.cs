@@ -12,7 +12,7 @@ namespace DocumentRouterSettings
 	public class UsersForm : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.DataGridView dgRoles;
+		private System.Windows.Forms.DataGrid dgRoles;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -55,7 +55,7 @@ namespace DocumentRouterSettings
 		private void InitializeComponent()
 		{
 			this.label1 = new System.Windows.Forms.Label();
-			this.dgRoles = new System.Windows.Forms.DataGridView();
+			this.dgRoles = new System.Windows.Forms.DataGrid();
 			this.btnSave = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
@@ -137,7 +137,6 @@ namespace DocumentRouterSettings
 				dtRoles.Columns["Id"].AutoIncrement = true;
 				dtRoles.Columns["Id"].AutoIncrementSeed = nMaxID + 1;
 				dgRoles.DataSource = dtRoles;
-				dgRoles.Columns["Id"].Visible = false;
 				btnSave.Enabled = true;
 			}
 			catch (Exception ex)
@@ -150,7 +149,6 @@ namespace DocumentRouterSettings
 		{
 			try
 			{
-				dgRoles.EndEdit();
 				this.BindingContext[dgRoles.DataSource].EndCurrentEdit();
 				dsSettings.AcceptChanges();
 				dsSettings.WriteXml(m_sXMLFile, System.Data.XmlWriteMode.WriteSchema);
