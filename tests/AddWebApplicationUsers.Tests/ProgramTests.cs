@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using Xunit;
 
 namespace AddWebApplicationUsers.Tests
@@ -90,10 +88,7 @@ namespace AddWebApplicationUsers.Tests
 		[Fact]
 		public void ErrorsEndWithExitCodeOne()
 		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int freePort = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
+			int freePort = StandInServer.FreePort();
 
 			using (StandInServer server = new StandInServer())
 			{

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -177,10 +175,7 @@ namespace DocumentRouterSettings.Tests
 		[Fact]
 		public void DialogsReportABadPortAndAMissingServer()
 		{
-			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int freePort = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
+			int freePort = StandInServer.FreePort();
 			DocumentRouterSettingsForm form = OpenSettings(freePort);
 
 			Dialogs.Handle(Dialogs.Find<Button>(form, "btnDatabases").PerformClick,
