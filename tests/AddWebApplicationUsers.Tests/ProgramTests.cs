@@ -63,6 +63,12 @@ namespace AddWebApplicationUsers.Tests
 			Assert.Equal(0, exitCode);
 			Assert.Contains("Settings written to ini-file", output);
 			Assert.Equal("[Settings]\nServerIP=127.0.0.1\nPort=3234\n", File.ReadAllText(Path.Combine(dir, "AddWebApplicationUsers.ini")));
+
+			// A file that cannot be written is reported, not shown as written.
+			File.Delete(Path.Combine(dir, "AddWebApplicationUsers.ini"));
+			Directory.CreateDirectory(Path.Combine(dir, "AddWebApplicationUsers.ini"));
+			Assert.StartsWith("Error writing ini-file: Access is denied.", Run("ini", out int failed));
+			Assert.Equal(1, failed);
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DocumentRouterSettings;
 using Xunit;
 
@@ -27,6 +28,16 @@ namespace AddWebApplicationUsers.Tests
 			Assert.Equal(new[] { "k2" }, ini.GetKeys("A"));
 			Assert.True(ini.DeleteSection("A"));
 			Assert.Equal(new[] { "B" }, ini.GetSections());
+
+			// Lists longer than the first buffer of 2048 characters.
+			string[] many = Enumerable.Range(0, 300).Select(n => "name" + n.ToString("000")).ToArray();
+			foreach (string name in many)
+			{
+				ini.SetValueString("Many", name, "v");
+				ini.SetValueString(name, "k", "v");
+			}
+			Assert.Equal(many, ini.GetKeys("Many"));
+			Assert.Equal(new[] { "B", "Many" }.Concat(many), ini.GetSections());
 			File.Delete(path);
 		}
 

@@ -55,8 +55,11 @@ namespace AddWebApplicationUsers
                 // the defaults when no entries exist yet.
                 if (sAddRole == "INI")
                 {
-                    cIni.SetValueString("Settings", "ServerIP", sServerIP);
-                    cIni.SetValueString("Settings", "Port", nPort.ToString());
+                    if (!cIni.SetValueString("Settings", "ServerIP", sServerIP) || !cIni.SetValueString("Settings", "Port", nPort.ToString()))
+                    {
+                        Console.WriteLine("Error writing ini-file: " + cIni.GetError());
+                        return 1;
+                    }
                     Console.WriteLine("Settings written to ini-file");
                     return 0;
                 }

@@ -45,8 +45,8 @@ namespace DocumentRouterSettings
 
 
         /// <summary>
-        /// The string written to pStringSid is allocated by the system; this declaration marshals
-        /// it straight into a managed string.
+        /// The string written to pStringSid is allocated by the system with LocalAlloc, so GetSid
+        /// copies it and releases it with LocalFree.
         /// </summary>
         [DllImport(
             "advapi32.dll", 
@@ -54,7 +54,10 @@ namespace DocumentRouterSettings
             SetLastError = true)]
         internal static extern bool ConvertSidToStringSid(
             IntPtr sid,
-            [In, Out, MarshalAs(UnmanagedType.LPTStr)] ref string pStringSid);
+            out IntPtr pStringSid);
+
+        [DllImport("kernel32.dll")]
+        private static extern IntPtr LocalFree(IntPtr hMem);
 
         /// <summary>
         /// On success the SID memory comes from the system allocator, and GetName releases it with
@@ -138,7 +141,8 @@ namespace DocumentRouterSettings
 
 
             // Get SID into readable form
-            rtnBool = ConvertSidToStringSid(sid, ref sidString);
+            IntPtr ptrSidString;
+            rtnBool = ConvertSidToStringSid(sid, out ptrSidString);
 
             // Test rtnBool, if false continue else throw exception
             if (!rtnBool)
@@ -155,6 +159,8 @@ namespace DocumentRouterSettings
 
             // Free memory
             Marshal.FreeHGlobal(sid);
+            sidString = Marshal.PtrToStringAuto(ptrSidString);
+            LocalFree(ptrSidString);
 
             // Return SID
             return sidString;

@@ -252,8 +252,8 @@ namespace System
                 //Allocate memory
                 do
                 {
-                    //test the size, the string will be truncated at size-1
-                    if (nTestSize == nBufferSize - 1)
+                    //test the size, the list will be truncated at size-2
+                    if (nTestSize == nBufferSize - 2)
                         nBufferSize *= 2;
 
                     //Re-allocate memory if needed
@@ -263,7 +263,7 @@ namespace System
 
                     nTestSize = GetPrivateProfileString(sSection, null, "", ptrReturnValue, (int)nBufferSize, sFilename);
                 }
-                while (nTestSize == nBufferSize-1);
+                while (nTestSize == nBufferSize - 2);
 
                 if (nTestSize == 0)
                     return new string[0];

@@ -36,11 +36,15 @@ namespace DocumentRouterSettings
 			out int use
 			);
 
+		// The string is allocated with LocalAlloc, so GetSid copies it and releases it with LocalFree.
 		[DllImport("advapi32.dll", CharSet=CharSet.Auto, SetLastError=true)]
 		internal static extern bool ConvertSidToStringSid(
 			IntPtr sid,
-			[In, Out, MarshalAs(UnmanagedType.LPTStr)] ref string pStringSid
+			out IntPtr pStringSid
 			);
+
+		[DllImport("kernel32.dll")]
+		private static extern IntPtr LocalFree(IntPtr hMem);
 
 		[DllImport("advapi32.dll", CharSet=CharSet.Auto, SetLastError=true)]
 		internal static extern bool ConvertStringSidToSid(
@@ -79,7 +83,8 @@ namespace DocumentRouterSettings
 				throw (new Exception(new Win32Exception(err).Message));
 			}
 
-			bResult = ConvertSidToStringSid(sid, ref s);
+			IntPtr ptrString;
+			bResult = ConvertSidToStringSid(sid, out ptrString);
 			if(!bResult)
 			{
 				err = Marshal.GetLastWin32Error();
@@ -88,6 +93,8 @@ namespace DocumentRouterSettings
 			}
 			
 			Marshal.FreeHGlobal(sid);
+			s = Marshal.PtrToStringAuto(ptrString);
+			LocalFree(ptrString);
 			return s;		
 		}
 
