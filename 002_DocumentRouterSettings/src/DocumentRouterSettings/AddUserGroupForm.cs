@@ -382,9 +382,9 @@ namespace DocumentRouterSettings
 				int i;
 				IntPtr buffer = IntPtr.Zero; 
 
-				// Only this machine is asked for local groups. Any other target, including a
-				// listed computer, is asked for global groups.
-				if(sServer == Environment.MachineName)
+				// This machine and a listed computer are asked for their local groups, a domain's
+				// controller for its global groups.
+				if(bLocal)
 				{
 					// A preferred length of -1 asks for every entry in one buffer, so the resume
 					// handle is not followed. The return code is not checked; entriesread alone
@@ -440,6 +440,10 @@ namespace DocumentRouterSettings
 				{
 					string strValue;
 					strValue = SidLookup.GetName("S-1-1-0");
+					if(lstDomain.FindItemWithText(strValue) == null)
+					{
+						lstDomain.Items.Add(strValue, 0);
+					}
 					// Local System, Local Service and Network Service get the system icon. A
 					// failed lookup aborts the refresh and leaves earlier entries listed.
 					strValue = SidLookup.GetName("S-1-5-18");

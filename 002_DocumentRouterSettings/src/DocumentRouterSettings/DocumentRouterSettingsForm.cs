@@ -87,11 +87,11 @@ namespace DocumentRouterSettings
 			}
 
 			// Without /targetdir, the folder of the running program is used. For example,
-			// C:\App\Settings.exe gives C:\App.
+			// C:\App\Settings.exe gives C:\App, as does Settings.exe started in C:\App.
 			if (sTargetPath=="" && arrArgs.Length > 0)
 			{
 				sTargetPath = arrArgs[0].ToString();
-				sTargetPath = sTargetPath.Substring(0, sTargetPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+				sTargetPath = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(sTargetPath));
 			}
 			
 			if (sTargetPath == "")
@@ -135,9 +135,8 @@ namespace DocumentRouterSettings
 			}
 			else
 			{
-				//load XML settings
-				LoadXML();
-				EnableControls(true);
+				//load XML settings; a file that fails to load leaves every input disabled
+				EnableControls(LoadXML());
 			}
 		}
 		/// <summary>
@@ -495,8 +494,12 @@ namespace DocumentRouterSettings
 			this.Cursor = Cursors.WaitCursor;
 
 			// Saving first means the dialog, which gets sXMLFile, sees the values currently on
-			// screen.
-			SaveSettings();
+			// screen. A failed save keeps the edits on screen and opens no dialog.
+			if (!SaveSettings())
+			{
+				this.Cursor = Cursors.Default;
+				return;
+			}
 
 			DatabasesForm dlg = new DatabasesForm();
 			dlg.m_sAlchemyServer = txtAlchemyServer.Text;
@@ -566,8 +569,7 @@ namespace DocumentRouterSettings
 			}
 			catch(Exception ex)
 			{
-				MessageBox.Show("Error reading setting file: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				EnableControls(false);
+				MessageBox.Show("Error saving setting file: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return false;
 			}
 		}

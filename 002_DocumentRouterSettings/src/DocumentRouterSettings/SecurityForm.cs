@@ -272,12 +272,13 @@ namespace DocumentRouterSettings
 					// The whole list is sent, so the server's membership is made to match it.
 					UpdateUsersInRole(sRole);
 				}
+				frm.Dispose();
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(this, "Error : " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
-			// Reached after the catch as well, so the wait cursor is reset even when an error is
-			// swallowed.
+			// Reached after the catch as well, so the wait cursor is reset after an error too.
 			this.Cursor = Cursors.Default;
 		}
 
