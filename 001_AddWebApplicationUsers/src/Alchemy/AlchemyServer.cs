@@ -295,7 +295,7 @@ namespace Alchemy
         {
             try
             {
-                nCountLeft = (int)pAuServer.get_LicenseCount(type, 0, 0);
+                nCountLeft = pAuServer.get_LicenseCount(type, 0, 0);
                 return true;
             }
             catch (Exception e)
@@ -320,7 +320,7 @@ namespace Alchemy
             {
                 foreach (AuAlchemyProduct product in Enum.GetValues(typeof(AuAlchemyProduct)))
                 {
-                    nCountLeft = (int)pAuServer.get_LicenseCount(product, 0, 0);
+                    nCountLeft = pAuServer.get_LicenseCount(product, 0, 0);
                     sCountsLeft += product + " = " + nCountLeft + "\n";
                 }
                 

@@ -104,9 +104,9 @@ namespace System
 			        if (ptrReturnValue != IntPtr.Zero)
 				        Marshal.FreeHGlobal(ptrReturnValue);
 			        // nAllocateSize counts characters, as the Unicode API reads nSize.
-			        ptrReturnValue=Marshal.AllocHGlobal((int)nAllocateSize * sizeof(char));
+			        ptrReturnValue=Marshal.AllocHGlobal(nAllocateSize * sizeof(char));
 
-			        nTestSize = GetPrivateProfileString(sSection,sKey,sDefault,ptrReturnValue,(int)nAllocateSize,sFilename);
+			        nTestSize = GetPrivateProfileString(sSection,sKey,sDefault,ptrReturnValue,nAllocateSize,sFilename);
                 }
 		        while (nTestSize == nAllocateSize - 1);
 
@@ -189,7 +189,6 @@ namespace System
             const int SIZE = 1024 * 2; // 2048
             IntPtr ptrReturnValue = IntPtr.Zero;
             int nBufferSize = SIZE;
-            string[] aReturn;
 
             try
             {
@@ -205,9 +204,9 @@ namespace System
                     //Re-allocate memory if needed
                     if (ptrReturnValue != IntPtr.Zero)
                         Marshal.FreeHGlobal(ptrReturnValue);
-                    ptrReturnValue = Marshal.AllocHGlobal((int)nBufferSize * sizeof(char));
+                    ptrReturnValue = Marshal.AllocHGlobal(nBufferSize * sizeof(char));
 
-                    nTestSize = GetPrivateProfileString(null, null, "", ptrReturnValue, (int)nBufferSize, sFilename);
+                    nTestSize = GetPrivateProfileString(null, null, "", ptrReturnValue, nBufferSize, sFilename);
                 }
                 while (nTestSize == nBufferSize - 2);
 
@@ -216,7 +215,7 @@ namespace System
 
                 // Leaves out the final terminator before splitting, so "a\0b\0\0" with a count of
                 // 4 becomes {"a","b"}.
-                return Marshal.PtrToStringUni(ptrReturnValue, (int)nTestSize - 1).Split(new char[] { (char)0 });
+                return Marshal.PtrToStringUni(ptrReturnValue, nTestSize - 1).Split(new char[] { (char)0 });
             }
             finally
             {
@@ -243,7 +242,6 @@ namespace System
             const int SIZE = 1024 * 2; // 2048
             IntPtr ptrReturnValue = IntPtr.Zero;
             int nBufferSize = SIZE;
-            string[] aReturn;
 
             try
             {
@@ -259,16 +257,16 @@ namespace System
                     //Re-allocate memory if needed
                     if (ptrReturnValue != IntPtr.Zero)
                         Marshal.FreeHGlobal(ptrReturnValue);
-                    ptrReturnValue = Marshal.AllocHGlobal((int)nBufferSize * sizeof(char));
+                    ptrReturnValue = Marshal.AllocHGlobal(nBufferSize * sizeof(char));
 
-                    nTestSize = GetPrivateProfileString(sSection, null, "", ptrReturnValue, (int)nBufferSize, sFilename);
+                    nTestSize = GetPrivateProfileString(sSection, null, "", ptrReturnValue, nBufferSize, sFilename);
                 }
                 while (nTestSize == nBufferSize - 2);
 
                 if (nTestSize == 0)
                     return new string[0];
 
-                return Marshal.PtrToStringUni(ptrReturnValue, (int)nTestSize - 1).Split(new char[] { (char)0 });
+                return Marshal.PtrToStringUni(ptrReturnValue, nTestSize - 1).Split(new char[] { (char)0 });
             }
             finally
             {

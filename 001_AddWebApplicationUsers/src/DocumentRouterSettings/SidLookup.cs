@@ -213,7 +213,7 @@ namespace DocumentRouterSettings
             }
 
             // Get length needed for name and domain name
-            rtnBool = LookupAccountSid(null,(IntPtr)sidPtr,name,ref cbName,domainName,ref cbDomainName,out eUse);
+            rtnBool = LookupAccountSid(null,sidPtr,name,ref cbName,domainName,ref cbDomainName,out eUse);
             
             // Init buffer for Domain Name
             domainName = new StringBuilder(cbDomainName);
@@ -222,7 +222,7 @@ namespace DocumentRouterSettings
             name = new StringBuilder(cbName);
 
             // Try to get name grom SID pointer
-            rtnBool = LookupAccountSid(null,(IntPtr)sidPtr,name,ref cbName,domainName,ref cbDomainName,out eUse);
+            rtnBool = LookupAccountSid(null,sidPtr,name,ref cbName,domainName,ref cbDomainName,out eUse);
 
             // Test rtnBool, if false throw execption else continue
             if (!rtnBool)
