@@ -68,7 +68,7 @@ namespace DocumentRouterSettings.Tests
 			Assert.False(Dialogs.Find<Button>(form, "btnUsers").Visible);
 			Dialogs.Find<TextBox>(form, "txtAlchemyServer").Text = "alchemy1";
 			Dialogs.Find<ComboBox>(form, "dpAlchemyLicense").SelectedItem = "Administrator";
-			Dialogs.Find<Button>(form, "button3").PerformClick();
+			Dialogs.Find<Button>(form, "btnNext").PerformClick();
 
 			Assert.True(form.IsDisposed);
 			DataTable settings = Saved().Tables["Settings"];
@@ -83,7 +83,7 @@ namespace DocumentRouterSettings.Tests
 			Dialogs.Handle(() => form = new DocumentRouterSettingsForm(), Dialogs.PickFile(null));
 
 			Assert.False(Dialogs.Find<TextBox>(form, "txtAlchemyServer").Enabled);
-			Assert.False(Dialogs.Find<Button>(form, "button3").Enabled);
+			Assert.False(Dialogs.Find<Button>(form, "btnNext").Enabled);
 			form.Dispose();
 		}
 
@@ -97,7 +97,7 @@ namespace DocumentRouterSettings.Tests
 				+ "<SendTo><ID>1</ID></SendTo><Report><ID>1</ID></Report><ProfileField><ID>1</ID></ProfileField>"
 				+ "</auSettings>");
 			DocumentRouterSettingsForm form = OpenSettings(3234);
-			Dialogs.Find<Button>(form, "button3").PerformClick();
+			Dialogs.Find<Button>(form, "btnNext").PerformClick();
 
 			DataSet saved = Saved();
 			Assert.Equal("6", saved.Tables["Settings"].Select("Key = 'AlchemyWeb'")[0]["ID"].ToString());
@@ -227,7 +227,7 @@ namespace DocumentRouterSettings.Tests
 		[Fact]
 		public void UsersDialogSavesTheRolesTable()
 		{
-			Dialogs.Find<Button>(OpenSettings(3234), "button3").PerformClick();
+			Dialogs.Find<Button>(OpenSettings(3234), "btnNext").PerformClick();
 			UsersForm users = new UsersForm();
 			users.m_sXMLFile = file;
 

@@ -127,7 +127,7 @@ namespace Alchemy
 				// then made again on that port. m_lPort keeps lPort, not ServicePort.
 				pAuServer.Connect(sServer, lPort, 0, 0);
 				int port = pAuServer.ServicePort;
-				pAuServer.Connect(sServer, pAuServer.ServicePort, 0, 0);
+				pAuServer.Connect(sServer, port, 0, 0);
 				m_Connected = true;
 				return true;
 			} 
@@ -258,7 +258,7 @@ namespace Alchemy
 				foreach (AuServerApi.AuAlchemyProduct license in System.Enum.GetValues(typeof(AuServerApi.AuAlchemyProduct)))
 				{
 					int nLicenseCount = pAuServer.get_LicenseCount(license, 0, 0);
-					sCountsLeft += license.ToString() + " = " + nLicenseCount.ToString() + "\n";;
+					sCountsLeft += license.ToString() + " = " + nLicenseCount.ToString() + "\n";
 				}
 				return true;
 			}

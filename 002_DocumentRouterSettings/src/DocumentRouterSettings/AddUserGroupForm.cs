@@ -489,13 +489,13 @@ namespace DocumentRouterSettings
 		{
 			// Typed text is added without checks. FindStringExact ignores case, so entries that
 			// differ only in case are not added twice.
-			if(txtUser.Text != "" && lstUsers.FindStringExact(txtUser.Text) == -1)
+			if(txtUser.Text != "" && lstUsers.FindStringExact(txtUser.Text) == ListBox.NoMatches)
 			{
 				lstUsers.Items.Add(txtUser.Text);
 			}
 			foreach (ListViewItem li in lstDomain.SelectedItems)
 			{
-				if(lstUsers.FindStringExact(li.Text) == -1)
+				if(lstUsers.FindStringExact(li.Text) == ListBox.NoMatches)
 				{
 					lstUsers.Items.Add(li.Text);
 				}

@@ -19,10 +19,10 @@ namespace DocumentRouterSettings
 		private System.Windows.Forms.Label lblAlchemyServerPort;
 		private System.Windows.Forms.TextBox txtAlchemyServerPort;
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.TextBox txt1;
-		private System.Windows.Forms.Button button1;
-		private System.Windows.Forms.Button button2;
-		private System.Windows.Forms.Button button3;
+		private System.Windows.Forms.TextBox txtParameters;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.Button btnBack;
+		private System.Windows.Forms.Button btnNext;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -59,7 +59,7 @@ namespace DocumentRouterSettings
 			dpAlchemyLicense.Items.Add("Administrator");
 			dpAlchemyLicense.SelectedIndex = 0;
 			
-			txt1.Lines = System.Environment.GetCommandLineArgs();
+			txtParameters.Lines = System.Environment.GetCommandLineArgs();
 			string[] arrArgs = System.Environment.GetCommandLineArgs();
 			foreach (string arg in arrArgs)
 			{
@@ -81,9 +81,9 @@ namespace DocumentRouterSettings
 			// buttons are hidden and Next becomes Close.
 			if ( (!bStartFromSetup) || (sTargetPath == "") )
 			{
-				button1.Visible = false;
-				button2.Visible = false;
-				button3.Text = "&Close";
+				btnCancel.Visible = false;
+				btnBack.Visible = false;
+				btnNext.Text = "&Close";
 			}
 
 			// Without /targetdir, the folder of the running program is used. For example,
@@ -163,10 +163,10 @@ namespace DocumentRouterSettings
 		{
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager( typeof( DocumentRouterSettingsForm ) );
 			this.label1 = new System.Windows.Forms.Label();
-			this.txt1 = new System.Windows.Forms.TextBox();
-			this.button1 = new System.Windows.Forms.Button();
-			this.button2 = new System.Windows.Forms.Button();
-			this.button3 = new System.Windows.Forms.Button();
+			this.txtParameters = new System.Windows.Forms.TextBox();
+			this.btnCancel = new System.Windows.Forms.Button();
+			this.btnBack = new System.Windows.Forms.Button();
+			this.btnNext = new System.Windows.Forms.Button();
 			this.lblAlchemyServer = new System.Windows.Forms.Label();
 			this.txtAlchemyServer = new System.Windows.Forms.TextBox();
 			this.lblAlchemyServerPort = new System.Windows.Forms.Label();
@@ -194,45 +194,45 @@ namespace DocumentRouterSettings
 			this.label1.Text = "Parameters:";
 			this.label1.Visible = false;
 			// 
-			// txt1
+			// txtParameters
 			// 
-			this.txt1.Location = new System.Drawing.Point(16, 272);
-			this.txt1.Multiline = true;
-			this.txt1.Name = "txt1";
-			this.txt1.Size = new System.Drawing.Size(464, 48);
-			this.txt1.TabIndex = 11;
-			this.txt1.Text = "";
-			this.txt1.Visible = false;
+			this.txtParameters.Location = new System.Drawing.Point(16, 272);
+			this.txtParameters.Multiline = true;
+			this.txtParameters.Name = "txtParameters";
+			this.txtParameters.Size = new System.Drawing.Size(464, 48);
+			this.txtParameters.TabIndex = 11;
+			this.txtParameters.Text = "";
+			this.txtParameters.Visible = false;
 			// 
-			// button1
+			// btnCancel
 			// 
-			this.button1.Enabled = false;
-			this.button1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.button1.Location = new System.Drawing.Point(202, 346);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(88, 23);
-			this.button1.TabIndex = 12;
-			this.button1.Text = "Cancel";
+			this.btnCancel.Enabled = false;
+			this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.btnCancel.Location = new System.Drawing.Point(202, 346);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new System.Drawing.Size(88, 23);
+			this.btnCancel.TabIndex = 12;
+			this.btnCancel.Text = "Cancel";
 			// 
-			// button2
+			// btnBack
 			// 
-			this.button2.Enabled = false;
-			this.button2.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.button2.Location = new System.Drawing.Point(298, 346);
-			this.button2.Name = "button2";
-			this.button2.Size = new System.Drawing.Size(88, 23);
-			this.button2.TabIndex = 13;
-			this.button2.Text = "< &Back";
+			this.btnBack.Enabled = false;
+			this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.btnBack.Location = new System.Drawing.Point(298, 346);
+			this.btnBack.Name = "btnBack";
+			this.btnBack.Size = new System.Drawing.Size(88, 23);
+			this.btnBack.TabIndex = 13;
+			this.btnBack.Text = "< &Back";
 			// 
-			// button3
+			// btnNext
 			// 
-			this.button3.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.button3.Location = new System.Drawing.Point(394, 346);
-			this.button3.Name = "button3";
-			this.button3.Size = new System.Drawing.Size(88, 23);
-			this.button3.TabIndex = 14;
-			this.button3.Text = "&Next >";
-			this.button3.Click += new System.EventHandler(this.button3_Click);
+			this.btnNext.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.btnNext.Location = new System.Drawing.Point(394, 346);
+			this.btnNext.Name = "btnNext";
+			this.btnNext.Size = new System.Drawing.Size(88, 23);
+			this.btnNext.TabIndex = 14;
+			this.btnNext.Text = "&Next >";
+			this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
 			// 
 			// lblAlchemyServer
 			//
@@ -380,14 +380,14 @@ namespace DocumentRouterSettings
 			this.Controls.Add(this.pictureBox1);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.txtAlchemyServer);
-			this.Controls.Add(this.txt1);
+			this.Controls.Add(this.txtParameters);
 			this.Controls.Add(this.txtAlchemyServerPort);
 			this.Controls.Add(this.txtAlchemyWeb);
 			this.Controls.Add(this.txtDocumentRouterWeb);
 			this.Controls.Add(this.lblAlchemyServer);
-			this.Controls.Add(this.button3);
-			this.Controls.Add(this.button2);
-			this.Controls.Add(this.button1);
+			this.Controls.Add(this.btnNext);
+			this.Controls.Add(this.btnBack);
+			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.lblAlchemyServerPort);
 			this.Controls.Add(this.lblAlchemyWeb);
@@ -415,16 +415,16 @@ namespace DocumentRouterSettings
 			Application.Run(new DocumentRouterSettingsForm());
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
 		}
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void btnBack_Click(object sender, System.EventArgs e)
 		{
 
 		}
 
-		private void button3_Click(object sender, System.EventArgs e)
+		private void btnNext_Click(object sender, System.EventArgs e)
 		{
 			// The form closes only after a successful save, so a failure keeps the user's edits on
 			// screen.
@@ -473,9 +473,9 @@ namespace DocumentRouterSettings
 		private void EnableControls(bool bEnable)
 		{
 			// The Cancel and Back buttons stay disabled in every state.
-			button1.Enabled = false;
-			button2.Enabled = false;
-			button3.Enabled = bEnable;
+			btnCancel.Enabled = false;
+			btnBack.Enabled = false;
+			btnNext.Enabled = bEnable;
 			
 			txtAlchemyServer.Enabled = bEnable;
 			txtAlchemyServerPort.Enabled = bEnable;

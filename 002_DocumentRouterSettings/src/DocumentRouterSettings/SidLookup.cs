@@ -105,7 +105,7 @@ namespace DocumentRouterSettings
 		public static string GetName(string sid)
 		{
 			IntPtr ptrSid = System.IntPtr.Zero; 
-			int cbSid = 0;
+			int cbName = 0;
 			int cbDomain = 0;
 			int use;
 			StringBuilder domain = new StringBuilder();
@@ -121,12 +121,12 @@ namespace DocumentRouterSettings
 			}
 		
 			// Call with 0 size to obtain the required buffer size.
-			bool bSuccess = LookupAccountSid(null, ptrSid, name, ref cbSid, domain, ref cbDomain, out use) ;
+			bool bSuccess = LookupAccountSid(null, ptrSid, name, ref cbName, domain, ref cbDomain, out use) ;
 
-			// After the probe, cbSid holds the account name length in characters, not a SID size.
+			// After the probe, cbName holds the account name length in characters.
 			domain = new StringBuilder(cbDomain);
-			name = new StringBuilder(cbSid);
-			bSuccess = LookupAccountSid(null, ptrSid, name, ref cbSid, domain, ref cbDomain, out use) ;
+			name = new StringBuilder(cbName);
+			bSuccess = LookupAccountSid(null, ptrSid, name, ref cbName, domain, ref cbDomain, out use) ;
 			if (!bSuccess)
 			{
 				err = Marshal.GetLastWin32Error();
