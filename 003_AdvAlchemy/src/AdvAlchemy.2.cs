@@ -169,7 +169,7 @@ namespace AdvAlchemy
 		/// </summary>
 		[DispId(9)]
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-		public virtual extern  void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPointSize, out bool bBold, out bool bItalic, out bool bUnderloute, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
+		public virtual extern  void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPointSize, out bool bBold, out bool bItalic, out bool bUnderline, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
 		/// <summary>
 		/// Takes the same eleven values, in the same order, that GetFont returns.
 		/// </summary>

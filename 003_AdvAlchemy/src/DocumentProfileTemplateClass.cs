@@ -8,7 +8,7 @@ namespace AdvAlchemy
     /// <summary>
     ///Document Properties
     ///</summary>
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("FB51DD38-6876-4AAF-A9C4-A36CC2257401")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComImportAttribute()]
@@ -58,11 +58,11 @@ namespace AdvAlchemy
 
         /// <summary>
         /// Returns the font as a name plus separate style flags and five byte-valued settings. The
-        /// out parameter "uPoouttSize" holds the point size, matching uPointSize in SetFont.
+        /// out parameter uPointSize holds the point size, as in SetFont.
         /// </summary>
         [DispId(8)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        public virtual extern void GetFont([Out, MarshalAs(UnmanagedType.BStr)] out string Name, [Out] out int uPoouttSize, [Out] out bool bBold, [Out] out bool bItalic, [Out] out bool bUnderline, [Out] out bool bStrikeout, [Out] out int PitchAndFamilyByte, [Out] out int CharSetByte, [Out] out int OutPrecisionByte, [Out] out int ClipPrecisionByte, [Out] out int QualityByte);
+        public virtual extern void GetFont([Out, MarshalAs(UnmanagedType.BStr)] out string Name, [Out] out int uPointSize, [Out] out bool bBold, [Out] out bool bItalic, [Out] out bool bUnderline, [Out] out bool bStrikeout, [Out] out int PitchAndFamilyByte, [Out] out int CharSetByte, [Out] out int OutPrecisionByte, [Out] out int ClipPrecisionByte, [Out] out int QualityByte);
 
         /// <summary>
         /// Takes the same eleven values, in the same order, that GetFont returns. A round trip

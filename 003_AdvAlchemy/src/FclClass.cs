@@ -9,7 +9,7 @@ namespace AdvAlchemy
     ///The Fcl class is used to interact with a catalog file.  
     ///new Fcl() is equivalent to new FclClass().
     ///</summary>
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("01934B13-55D7-4E26-984B-80BE91B12591")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComImportAttribute()]

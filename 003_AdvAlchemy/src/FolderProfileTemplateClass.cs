@@ -8,7 +8,7 @@ namespace AdvAlchemy
     /// <summary>
     ///Folder Properties
     ///</summary>
-    [TypeLibTypeAttribute(((System.Int16)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("59345C4F-EF97-485C-8894-0B3C8C14E0B3")]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComImportAttribute()]
@@ -57,12 +57,12 @@ namespace AdvAlchemy
         public virtual extern void SetPosition([In] int Left, [In] int Right, [In] int Top, [In] int Bottom);
 
         /// <summary>
-        /// Returns the font as a name plus style flags and five byte-valued settings. "uPoouttSize"
-        /// holds the point size that SetFont takes as uPointSize.
+        /// Returns the font as a name plus style flags and five byte-valued settings. uPointSize
+        /// holds the point size that SetFont takes.
         /// </summary>
         [DispId(8)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        public virtual extern void GetFont([Out, MarshalAs(UnmanagedType.BStr)] out string Name, [Out] out int uPoouttSize, [Out] out bool bBold, [Out] out bool bItalic, [Out] out bool bUnderline, [Out] out bool bStrikeout, [Out] out int PitchAndFamilyByte, [Out] out int CharSetByte, [Out] out int OutPrecisionByte, [Out] out int ClipPrecisionByte, [Out] out int QualityByte);
+        public virtual extern void GetFont([Out, MarshalAs(UnmanagedType.BStr)] out string Name, [Out] out int uPointSize, [Out] out bool bBold, [Out] out bool bItalic, [Out] out bool bUnderline, [Out] out bool bStrikeout, [Out] out int PitchAndFamilyByte, [Out] out int CharSetByte, [Out] out int OutPrecisionByte, [Out] out int ClipPrecisionByte, [Out] out int QualityByte);
 
         /// <summary>
         /// Takes the same eleven values, in the same order, that GetFont returns, so fonts can be

@@ -196,7 +196,7 @@ namespace AdvAlchemy
         /// </summary>
         [DispId(8)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPoouttSize, out bool bBold, out bool bItalic, out bool bUnderline, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
+        void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPointSize, out bool bBold, out bool bItalic, out bool bUnderline, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
 
         [DispId(9)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -344,7 +344,7 @@ namespace AdvAlchemy
 
         [DispId(9)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPointSize, out bool bBold, out bool bItalic, out bool bUnderloute, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
+        void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPointSize, out bool bBold, out bool bItalic, out bool bUnderline, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
 
         [DispId(10)]
         [MethodImpl(MethodImplOptions.InternalCall)]

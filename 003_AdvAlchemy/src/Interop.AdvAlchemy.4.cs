@@ -11,7 +11,7 @@ namespace AdvAlchemy
     /// server's type library.
     /// </summary>
     [ComImport, Guid("8BF3041E-4391-445D-84A7-F38CACB233A3")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     public class QueryClass : IQuery, Query
     {
         /// <summary>
@@ -57,8 +57,8 @@ namespace AdvAlchemy
     }
 
     [ComImport, Guid("AE28C327-F972-4D97-83BB-4051C977D26C")]
-    [TypeLibType(2)]
-    [ClassInterface((short)0)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
     public class QueryProfileTemplateClass : IProfileTemplate, QueryProfileTemplate
     {
         /// <summary>
@@ -89,14 +89,14 @@ namespace AdvAlchemy
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
-        public virtual extern void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPoouttSize, out bool bBold, out bool bItalic, out bool bUnderline, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
+        public virtual extern void GetFont([MarshalAs(UnmanagedType.BStr)] out string Name, out int uPointSize, out bool bBold, out bool bItalic, out bool bUnderline, out bool bStrikeout, out int PitchAndFamilyByte, out int CharSetByte, out int OutPrecisionByte, out int ClipPrecisionByte, out int QualityByte);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(9)]
         public virtual extern void SetFont([In, MarshalAs(UnmanagedType.BStr)] string Name, [In] int uPointSize, [In] bool bBold, [In] bool bItalic, [In] bool bUnderline, [In] bool bStrikeout, [In] int PitchAndFamilyByte, [In] int CharSetByte, [In] int OutPrecisionByte, [In] int ClipPrecisionByte, [In] int QualityByte);
     }
 
     [ComImport, Guid("F734D75C-5B51-4767-9810-64553BF81E09")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     public class ResultsClass : IResults, Results, System.Collections.IEnumerable
     {
         /// <summary>
@@ -107,7 +107,7 @@ namespace AdvAlchemy
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
 
@@ -117,7 +117,7 @@ namespace AdvAlchemy
     /// </summary>
     [Guid("175867FA-E776-471B-9477-10BC415AC207")]
     [ComSourceInterfaces("AdvAlchemy._IScanEvents\0\0")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class ScanClass : IScan, Scan, _IScanEvents_Event
     {
@@ -154,8 +154,8 @@ namespace AdvAlchemy
     }
 
     [Guid("A04F654A-97C5-42FD-A073-1A5B87DBBEC2")]
-    [ClassInterface((short)0)]
-    [TypeLibType(2)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComImport]
     public class ScanExClass : IScanEx, ScanEx
     {
@@ -182,7 +182,7 @@ namespace AdvAlchemy
     /// resolves to.
     /// </summary>
     [DefaultMember("This")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [Guid("54082888-5DEC-4C47-A0E5-84A5C51554E9")]
     [ComImport]
     public class SearchGroupClass : ISearchGroup, SearchGroup
@@ -196,7 +196,7 @@ namespace AdvAlchemy
     }
 
     [ComImport, Guid("BF4E3D93-9269-4B41-9210-A94110BA88F6")]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     public class SearchGroupsClass : ISearchGroups, SearchGroups, System.Collections.IEnumerable
     {
         /// <summary>
@@ -206,7 +206,7 @@ namespace AdvAlchemy
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(10)]
@@ -217,7 +217,7 @@ namespace AdvAlchemy
         public virtual extern void Remove([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 
-    [ComImport, Guid("9034A4A0-9A52-49DA-B241-E797355E90BA"), ClassInterface((short)0)]
+    [ComImport, Guid("9034A4A0-9A52-49DA-B241-E797355E90BA"), ClassInterface(ClassInterfaceType.None)]
     public class SecurityGroupsClass : ISecurityGroups, SecurityGroups, System.Collections.IEnumerable
     {
         /// <summary>
@@ -227,7 +227,7 @@ namespace AdvAlchemy
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
         /// <summary>
         /// Password defaults to an empty string when omitted.
@@ -315,7 +315,7 @@ namespace AdvAlchemy
     /// ComSourceInterfaces list.
     /// </summary>
     [Guid("CE340694-F592-49AC-8D91-C4E1DA628D09")]
-    [ComSourceInterfaces("AdvAlchemy._ITreeViewEvents\0\0"), ClassInterface((short)0)]
+    [ComSourceInterfaces("AdvAlchemy._ITreeViewEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class TreeViewClass : ITreeView, TreeView, _ITreeViewEvents_Event
     {
@@ -354,8 +354,8 @@ namespace AdvAlchemy
         public virtual extern void Refresh([In] int RootPosition = 0);
     }
 
-    [Guid("B64FAB5B-6463-4920-8F9D-10FACBDE509D"), TypeLibType(2)]
-    [ClassInterface((short)0)]
+    [Guid("B64FAB5B-6463-4920-8F9D-10FACBDE509D"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class VhClass : IVh, Vh
     {
@@ -372,8 +372,8 @@ namespace AdvAlchemy
         public virtual extern object NewTreeView([In] int hWndOwner = 0);
     }
 
-    [Guid("D0A1AE4A-4C0D-461C-AC19-31609E4F274B"), TypeLibType(2)]
-    [ClassInterface((short)0)]
+    [Guid("D0A1AE4A-4C0D-461C-AC19-31609E4F274B"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class VhListClass : IVhList, VhList, System.Collections.IEnumerable
     {
@@ -384,7 +384,7 @@ namespace AdvAlchemy
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
-        [TypeLibFunc(1)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted)]
         public virtual extern System.Collections.IEnumerator GetEnumerator();
     }
 }

@@ -13,7 +13,7 @@ namespace AdvAlchemy
     /// managed implementation, so an instance only comes from a COM object that the runtime casts
     /// to it.
     /// </summary>
-    [ComImport, TypeLibType(((short) 0x1040)), Guid("52C14428-46E5-4F65-9788-7B082745CDC2")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual), Guid("52C14428-46E5-4F65-9788-7B082745CDC2")]
     public interface IAdvFrameX : IFrameX
     {
         /// <summary>
@@ -28,7 +28,7 @@ namespace AdvAlchemy
     /// Declared in vtable order, so members must not be reordered, inserted or removed; the runtime
     /// calls them by slot position, and a shift silently calls the wrong native method.
     /// </summary>
-    [Guid("B25EC35C-E1A7-4319-92AB-505C9B2BB3F8"), ComImport, DefaultMember("This"), TypeLibType(((short) 0x1040))]
+    [Guid("B25EC35C-E1A7-4319-92AB-505C9B2BB3F8"), ComImport, DefaultMember("This"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface IAdvApplication : IApplication
     {
         /// <summary>
@@ -138,8 +138,7 @@ namespace AdvAlchemy
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x52)]
         void SetSystemFieldValue([In, MarshalAs(UnmanagedType.Interface)] Item pItem, [In] int Field, [MarshalAs(UnmanagedType.Struct), In] object Val);
         /// <summary>
-        /// bRetry defaults to false; the returned ITransaction is the one from
-        /// System.Runtime.InteropServices.ComTypes imported above.
+        /// bRetry defaults to false; the returned ITransaction is this library's own interface.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x53)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -10,13 +10,13 @@ namespace AdvAlchemy {
     public delegate void _ITreeViewEvents_BeforeContextMenuEventHandler(out bool Cancel);
     
     /// <summary>
-    /// Dispatch-only source interface (InterfaceType 2); members are reached through the DispId
+    /// Dispatch-only source interface; members are reached through the DispId
     /// values, so those numbers must match the type library.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("8186D00D-475D-4AB9-B9AD-156454EE0CF8")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4096)))]
-    [System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _ITreeViewEvents {
         
         /// <summary>
